@@ -4,6 +4,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
+using System.Runtime.CompilerServices;
 
 namespace Android.Runtime {
 	public class RegisterAttribute : Attribute {
@@ -98,6 +99,8 @@ namespace Android.Runtime {
 
 		static readonly Dictionary<IntPtr, object?> references = new ();
 		static long last;
+		// The natives that a managed class registers, each for the one Java object made for it.
+		static readonly ConditionalWeakTable<object, Dictionary<MethodInfo, Delegate>> natives = new ();
 
 		internal static IntPtr NewRef (object? value)
 		{
@@ -226,15 +229,84 @@ namespace Android.Runtime {
 		}
 
 		/// <summary>
-		/// Runs a Java method or constructor on a Java object (null for a static method) with arguments
-		/// as ReadArguments gives them; an object result comes back as a new local reference.
+		/// Allocates a Java object of the class without constructing it. For a managed subclass, or a
+		/// managed class implementing bound interfaces, every [Register] connector of its bound classes
+		/// and interfaces gives a native of that object; the latter's object is a proxy of the Java
+		/// interface.
 		/// </summary>
-		internal static object? Call (object? self, MethodBase method, object?[] arguments)
+		internal static object Allocate (Type javaClass, Type managedPeerType, Type declaringType)
 		{
+			if (declaringType == managedPeerType)
+				return RuntimeHelpers.GetUninitializedObject (javaClass);
+			var interfaces = declaringType.GetInterfaces ().Where (i => i.IsDefined (typeof (RegisterAttribute), false)).ToArray ();
+			var value = javaClass == typeof (object) && interfaces.Length > 0
+				? DispatchProxy.Create (FindClass (interfaces [0].GetCustomAttribute<RegisterAttribute> ()!.Name), typeof (JavaProxy))
+				: RuntimeHelpers.GetUninitializedObject (javaClass);
+			var table = new Dictionary<MethodInfo, Delegate> ();
+			var bound = new List<Type> (interfaces);
+			for (var type = declaringType; type != null; type = type.BaseType)
+				if (type.IsDefined (typeof (RegisterAttribute), false))
+					bound.Add (type);
+			foreach (var type in bound) {
+				var javaType = FindClass (type.GetCustomAttribute<RegisterAttribute> (false)!.Name);
+				foreach (var method in type.GetMethods (BindingFlags.DeclaredOnly | BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic)) {
+					var register = method.GetCustomAttribute<RegisterAttribute> (false);
+					if (string.IsNullOrEmpty (register?.Connector))
+						continue;
+					// "GetXHandler", or "GetXHandler:Type, Assembly" when another type holds it.
+					var connector = register.Connector.Split (':', 2);
+					var holder = connector.Length > 1 ? Type.GetType (connector [1], true)! : type;
+					var handler = holder.GetMethod (connector [0], BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic)!;
+					table [FindMethod (javaType, register.Name, register.Signature!)] = (Delegate) handler.Invoke (null, null)!;
+				}
+			}
+			natives.Add (value, table);
+			return value;
+		}
+
+		/// <summary>
+		/// Runs a Java method or constructor on a Java object (null for a static method) with arguments
+		/// as ReadArguments gives them; an object result comes back as a new local reference. A virtual
+		/// call runs the object's native for the method when it has one.
+		/// </summary>
+		internal static object? Call (object? self, MethodBase method, bool virtualCall, object?[] arguments)
+		{
+			if (virtualCall && self != null && method is MethodInfo key && natives.TryGetValue (self, out var table) && table.TryGetValue (key, out var native)) {
+				var handle = NewRef (self);
+				try {
+					return native.Method.Invoke (native.Target, Unwrapped, null, new object? [] { IntPtr.Zero, handle }.Concat (arguments).ToArray (), null);
+				} finally {
+					Delete (handle);
+				}
+			}
 			var types = ParameterTypes (method);
 			var values = arguments.Select ((value, i) => types [i].IsValueType ? value : Get ((IntPtr) value!)).ToArray ();
 			var result = method.Invoke (self, Unwrapped, null, values, null);
 			return method is MethodInfo m && !m.ReturnType.IsValueType ? NewRef (result) : result;
+		}
+
+		/// <summary>
+		/// The Java object of a managed class implementing a bound interface: Java's calls of the
+		/// interface's methods run the object's natives.
+		/// </summary>
+		internal class JavaProxy : DispatchProxy {
+			protected override object? Invoke (MethodInfo? targetMethod, object?[]? args)
+			{
+				var types = ParameterTypes (targetMethod!);
+				var arguments = args!.Select ((value, i) => types [i].IsValueType ? value : NewRef (value)).ToArray ();
+				try {
+					var result = Call (this, targetMethod!, true, arguments);
+					if (targetMethod!.ReturnType.IsValueType)
+						return result;
+					var value = Get ((IntPtr) result!);
+					Delete ((IntPtr) result!);
+					return value;
+				} finally {
+					for (int i = 0; i < types.Length; i++)
+						if (!types [i].IsValueType)
+							Delete ((IntPtr) arguments [i]!);
+				}
+			}
 		}
 
 		public static IntPtr NewString (string? text) => NewRef (text);
@@ -262,10 +334,34 @@ namespace Android.Runtime {
 		// A method ID stands in the table like a reference and is never deleted, as method IDs live on.
 		public static IntPtr GetMethodID (IntPtr kls, string name, string signature) => NewRef (FindMethod ((Type) Get (kls)!, name, signature));
 
-		public static void CallVoidMethod (IntPtr jobject, IntPtr jmethod, JValue* parms)
+		static object? CallMethod (IntPtr jobject, IntPtr jmethod, JValue* parms)
 		{
 			var method = (MethodInfo) Get (jmethod)!;
-			Call (Get (jobject), method, ReadArguments (method, parms));
+			return Call (Get (jobject), method, true, ReadArguments (method, parms));
+		}
+
+		public static void CallVoidMethod (IntPtr jobject, IntPtr jmethod, JValue* parms) => CallMethod (jobject, jmethod, parms);
+
+		public static IntPtr CallObjectMethod (IntPtr jobject, IntPtr jmethod, params JValue[] parms)
+		{
+			fixed (JValue* p = parms)
+				return (IntPtr) CallMethod (jobject, jmethod, p)!;
+		}
+
+		public static long CallLongMethod (IntPtr jobject, IntPtr jmethod, params JValue[] parms)
+		{
+			fixed (JValue* p = parms)
+				return (long) CallMethod (jobject, jmethod, p)!;
+		}
+
+		public static IntPtr CreateInstance (string jniClassName, string signature, params JValue[] constructorParameters)
+		{
+			var type = FindClass (jniClassName);
+			var constructor = FindConstructor (type, signature);
+			var value = RuntimeHelpers.GetUninitializedObject (type);
+			fixed (JValue* p = constructorParameters)
+				Call (value, constructor, false, ReadArguments (constructor, p));
+			return NewRef (value);
 		}
 
 		public static IntPtr ToLocalJniHandle (IJavaObject? value) => value == null ? IntPtr.Zero : NewGlobalRef (value.Handle);

@@ -1,7 +1,6 @@
 // Stand-in for the Android runtime's Java.Interop namespace: a bound class's members, found by name and
 // JNI signature on the stand-in Java library. See the README.
 using System;
-using System.Runtime.CompilerServices;
 using Android.Runtime;
 
 namespace Java.Interop {
@@ -42,35 +41,39 @@ namespace Java.Interop {
 			/// </summary>
 			public JniObjectReference StartCreateInstance (string constructorSignature, Type declaringType, JniArgumentValue* parameters)
 			{
-				var value = RuntimeHelpers.GetUninitializedObject (members.JniPeerType.Type);
+				var value = JNIEnv.Allocate (members.JniPeerType.Type, members.ManagedPeerType, declaringType);
 				return new JniObjectReference (JNIEnv.NewRef (value));
 			}
 
 			public void FinishCreateInstance (string constructorSignature, global::Java.Lang.Object self, JniArgumentValue* parameters)
 			{
 				var constructor = JNIEnv.FindConstructor (members.JniPeerType.Type, constructorSignature);
-				JNIEnv.Call (JNIEnv.Get (self.Handle), constructor, JNIEnv.ReadArguments (constructor, parameters));
+				JNIEnv.Call (JNIEnv.Get (self.Handle), constructor, false, JNIEnv.ReadArguments (constructor, parameters));
 			}
 
-			object? InvokeVirtual (string encodedMember, global::Java.Lang.Object self, JniArgumentValue* parameters)
+			/// <summary>
+			/// A virtual call from a peer of a managed subclass runs the Java class's own method, so that
+			/// an override calling its base reaches Java rather than itself.
+			/// </summary>
+			object? Invoke (string encodedMember, global::Java.Lang.Object self, bool virtualCall, JniArgumentValue* parameters)
 			{
 				var method = JNIEnv.FindMethod (members.JniPeerType.Type, encodedMember);
-				return JNIEnv.Call (JNIEnv.Get (self.Handle), method, JNIEnv.ReadArguments (method, parameters));
+				return JNIEnv.Call (JNIEnv.Get (self.Handle), method, virtualCall, JNIEnv.ReadArguments (method, parameters));
 			}
 
 			public JniObjectReference InvokeVirtualObjectMethod (string encodedMember, global::Java.Lang.Object self, JniArgumentValue* parameters)
 			{
-				return new JniObjectReference ((IntPtr) InvokeVirtual (encodedMember, self, parameters)!);
+				return new JniObjectReference ((IntPtr) Invoke (encodedMember, self, self.GetType () == members.ManagedPeerType, parameters)!);
 			}
 
 			public long InvokeVirtualInt64Method (string encodedMember, global::Java.Lang.Object self, JniArgumentValue* parameters)
 			{
-				return (long) InvokeVirtual (encodedMember, self, parameters)!;
+				return (long) Invoke (encodedMember, self, self.GetType () == members.ManagedPeerType, parameters)!;
 			}
 
 			public int InvokeAbstractInt32Method (string encodedMember, global::Java.Lang.Object self, JniArgumentValue* parameters)
 			{
-				return (int) InvokeVirtual (encodedMember, self, parameters)!;
+				return (int) Invoke (encodedMember, self, true, parameters)!;
 			}
 		}
 
@@ -85,7 +88,7 @@ namespace Java.Interop {
 			public JniObjectReference InvokeObjectMethod (string encodedMember, JniArgumentValue* parameters)
 			{
 				var method = JNIEnv.FindMethod (members.JniPeerType.Type, encodedMember);
-				return new JniObjectReference ((IntPtr) JNIEnv.Call (null, method, JNIEnv.ReadArguments (method, parameters))!);
+				return new JniObjectReference ((IntPtr) JNIEnv.Call (null, method, false, JNIEnv.ReadArguments (method, parameters))!);
 			}
 		}
 

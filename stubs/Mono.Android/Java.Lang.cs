@@ -79,21 +79,21 @@ namespace Java.Lang {
 			var value = JNIEnv.Get (handle);
 			if (value == null)
 				return null;
-			Object? peer;
-			lock (peers)
-				peers.TryGetValue (value, out peer);
-			if (peer != null) {
-				if (transfer != JniHandleOwnership.DoNotTransfer)
-					JNIEnv.DeleteLocalRef (handle);
-				return peer;
+			// Held throughout, so that two threads asking at once get the same new peer.
+			lock (peers) {
+				if (peers.TryGetValue (value, out var peer)) {
+					if (transfer != JniHandleOwnership.DoNotTransfer)
+						JNIEnv.DeleteLocalRef (handle);
+					return peer;
+				}
+				var mapped = TypeManager.GetJavaToManagedType (JNIEnv.JavaName (value.GetType ()));
+				var peerType = mapped != null && type.IsAssignableFrom (mapped) ? mapped
+					: type.IsInterface ? type.Assembly.GetType (type.GetCustomAttribute<RegisterAttribute> ()!.Connector!, true)!
+					: type;
+				var constructor = peerType.GetConstructor (BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic, new [] { typeof (IntPtr), typeof (JniHandleOwnership) })
+					?? throw new MissingMethodException ($"No constructor (IntPtr, JniHandleOwnership) on {peerType}");
+				return (IJavaObject) constructor.Invoke (BindingFlags.DoNotWrapExceptions, null, new object [] { handle, transfer }, null);
 			}
-			var mapped = TypeManager.GetJavaToManagedType (JNIEnv.JavaName (value.GetType ()));
-			var peerType = mapped != null && type.IsAssignableFrom (mapped) ? mapped
-				: type.IsInterface ? type.Assembly.GetType (type.GetCustomAttribute<RegisterAttribute> ()!.Connector!, true)!
-				: type;
-			var constructor = peerType.GetConstructor (BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic, new [] { typeof (IntPtr), typeof (JniHandleOwnership) })
-				?? throw new MissingMethodException ($"No constructor (IntPtr, JniHandleOwnership) on {peerType}");
-			return (IJavaObject) constructor.Invoke (BindingFlags.DoNotWrapExceptions, null, new object [] { handle, transfer }, null);
 		}
 	}
 
