@@ -49,10 +49,10 @@ namespace Zalrevel.FFmpeg.Android.Tests {
 			JavaApply (log, "(Lcom/arthenica/mobileffmpeg/LogMessage;)V", new JValue (message.Handle));
 			Assert.Same (message, log.Received);
 
-			var statisticsHandle = JNIEnv.CreateInstance ("com/arthenica/mobileffmpeg/Statistics", "()V");
+			var javaStatistics = JavaStatistics ();
 			var statistics = new StatisticsRecorder ();
-			JavaApply (statistics, "(Lcom/arthenica/mobileffmpeg/Statistics;)V", new JValue (statisticsHandle));
-			Assert.Same (global::Java.Lang.Object.GetObject<Statistics> (statisticsHandle, JniHandleOwnership.TransferLocalRef), statistics.Received);
+			JavaApply (statistics, "(Lcom/arthenica/mobileffmpeg/Statistics;)V", new JValue (javaStatistics.Handle));
+			Assert.Same (javaStatistics, statistics.Received);
 
 			var execute = new ExecuteRecorder ();
 			JavaApply (execute, "(JI)V", new JValue (1L << 40), new JValue (-1));
