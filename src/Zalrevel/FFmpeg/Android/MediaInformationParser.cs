@@ -8,7 +8,7 @@ namespace Zalrevel.FFmpeg.Android {
 	/// </summary>
 	[global::Android.Runtime.RegisterAttribute ("com/arthenica/mobileffmpeg/MediaInformationParser", DoNotGenerateAcw=true)]
 	public class MediaInformationParser : global::Java.Lang.Object {
-		internal new static IntPtr class_ref {
+		internal static IntPtr class_ref {
 			get {
 				return _members.JniPeerType.PeerReference.Handle;
 			}
