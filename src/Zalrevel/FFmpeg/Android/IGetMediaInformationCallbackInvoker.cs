@@ -85,7 +85,7 @@ namespace Zalrevel.FFmpeg.Android {
 				id_apply_Lcom_arthenica_mobileffmpeg_MediaInformation_ = JNIEnv.GetMethodID (class_ref, "apply", "(Lcom/arthenica/mobileffmpeg/MediaInformation;)V");
 			JValue* __args = stackalloc JValue [1];
 			// Java receives a null reference for a null argument.
-			__args [0] = new JValue (p0 == null ? IntPtr.Zero : ((global::Java.Lang.Object) p0).Handle);
+			__args [0] = new JValue (p0 == null ? IntPtr.Zero : p0.Handle);
 			JNIEnv.CallVoidMethod (Handle, id_apply_Lcom_arthenica_mobileffmpeg_MediaInformation_, __args);
 		}
 	}

@@ -88,7 +88,7 @@ namespace Zalrevel.FFmpeg.Android {
 				id_apply_Lcom_arthenica_mobileffmpeg_LogMessage_ = JNIEnv.GetMethodID (class_ref, "apply", "(Lcom/arthenica/mobileffmpeg/LogMessage;)V");
 			JValue* __args = stackalloc JValue [1];
 			// A null managed argument is passed to Java as a null reference.
-			__args [0] = new JValue (p0 == null ? IntPtr.Zero : ((global::Java.Lang.Object) p0).Handle);
+			__args [0] = new JValue (p0 == null ? IntPtr.Zero : p0.Handle);
 			JNIEnv.CallVoidMethod (Handle, id_apply_Lcom_arthenica_mobileffmpeg_LogMessage_, __args);
 		}
 	}

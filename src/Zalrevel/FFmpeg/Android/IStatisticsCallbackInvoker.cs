@@ -88,7 +88,7 @@ namespace Zalrevel.FFmpeg.Android {
 			if (id_apply_Lcom_arthenica_mobileffmpeg_Statistics_ == IntPtr.Zero)
 				id_apply_Lcom_arthenica_mobileffmpeg_Statistics_ = JNIEnv.GetMethodID (class_ref, "apply", "(Lcom/arthenica/mobileffmpeg/Statistics;)V");
 			JValue* __args = stackalloc JValue [1];
-			__args [0] = new JValue (p0 == null ? IntPtr.Zero : ((global::Java.Lang.Object) p0).Handle);
+			__args [0] = new JValue (p0 == null ? IntPtr.Zero : p0.Handle);
 			JNIEnv.CallVoidMethod (Handle, id_apply_Lcom_arthenica_mobileffmpeg_Statistics_, __args);
 		}
 	}

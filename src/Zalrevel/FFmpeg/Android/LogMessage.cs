@@ -48,12 +48,12 @@ namespace Zalrevel.FFmpeg.Android {
 			try {
 				JniArgumentValue* __args = stackalloc JniArgumentValue [3];
 				__args [0] = new JniArgumentValue (executionId);
-				__args [1] = new JniArgumentValue (level == null ? IntPtr.Zero : ((global::Java.Lang.Object) level).Handle);
+				__args [1] = new JniArgumentValue (level == null ? IntPtr.Zero : level.Handle);
 				__args [2] = new JniArgumentValue (native_text);
 				// StartCreateInstance creates the Java object, and SetHandle binds it before
 				// FinishCreateInstance runs the Java constructor. That order lets a managed
 				// subclass be reached during construction.
-				var __r = _members.InstanceMethods.StartCreateInstance ("(JLcom/arthenica/mobileffmpeg/Level;Ljava/lang/String;)V", ((object) this).GetType (), __args);
+				var __r = _members.InstanceMethods.StartCreateInstance ("(JLcom/arthenica/mobileffmpeg/Level;Ljava/lang/String;)V", GetType (), __args);
 				SetHandle (__r.Handle, JniHandleOwnership.TransferLocalRef);
 				_members.InstanceMethods.FinishCreateInstance ("(JLcom/arthenica/mobileffmpeg/Level;Ljava/lang/String;)V", this, __args);
 			} finally {

@@ -54,7 +54,7 @@ namespace Zalrevel.FFmpeg.Android.Util {
 				__args [1] = new JniArgumentValue (native_second);
 				// Passing the runtime type lets a managed subclass get its own Java peer instead
 				// of a plain Pair.
-				var __r = _members.InstanceMethods.StartCreateInstance (__id, ((object) this).GetType (), __args);
+				var __r = _members.InstanceMethods.StartCreateInstance (__id, GetType (), __args);
 				// The handle must be set before FinishCreateInstance runs, because that call
 				// invokes the constructor on this already-bound object.
 				SetHandle (__r.Handle, JniHandleOwnership.TransferLocalRef);

@@ -57,7 +57,7 @@ namespace Zalrevel.FFmpeg.Android.Util
 				__args [2] = new JniArgumentValue (native_third);
 				// Passing the runtime type lets a managed subclass get its own Java peer instead
 				// of a plain Trio.
-				var __r = _members.InstanceMethods.StartCreateInstance (__id, ((object) this).GetType (), __args);
+				var __r = _members.InstanceMethods.StartCreateInstance (__id, GetType (), __args);
 				// The handle is set before FinishCreateInstance, which runs the constructor on
 				// this bound object.
 				SetHandle (__r.Handle, JniHandleOwnership.TransferLocalRef);
